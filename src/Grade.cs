@@ -1,0 +1,140 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text.RegularExpressions;
+
+namespace SEOConsultant
+{
+    struct KeyWordRelevance
+    {
+        public int wordCount;
+        public int inBody;
+    }
+
+    class Grade
+    {
+        /// <summary>
+        /// Messages are only ever appended and never cleared, so grading twice with one Grade
+        /// instance concatenates both reports.
+        /// </summary>
+        private string report = "";
+        public string Report { get { return report; } }
+        /// <summary>
+        /// Each failed check subtracts d (10) from 100. A missing title also fails the length
+        /// check, so it costs 20.
+        /// </summary>
+        public int GradePage(WebPageCheck wpc)
+        {
+            int g = 100;
+            int d = 10;
+            if (String.IsNullOrEmpty(wpc.Title))
+            {
+                g = g - d;
+                report += "Title does not exist. ";
+            }
+            if ((wpc.Title.Length > 60) | (wpc.Title.Length<35))
+            {
+                g = g - d;
+                report += "Title wrong length. ";
+            }
+            KeyWordRelevance kwR = new KeyWordRelevance();
+            // Spaced hyphens and all non-alphanumerics become spaces. Consecutive spaces leave
+            // empty pieces, which have length 0, are counted and always match Contains.
+            string[] words = Regex.Replace(wpc.Title, @"\s-|[^A-Za-z0-9-]", " ").Split(' ');
+            foreach (string word in words)
+            {
+                // Single-character pieces are skipped, but empty pieces are not.
+                if (word.Length != 1)
+                {
+                    kwR.wordCount++;
+                    if (wpc.Body.Contains(word))
+                    {
+                        kwR.inBody++;
+                    }
+                }
+            }
+            // Percentage of counted title words found in the body: 4 words with 3 found gives 25 *
+            // 3 = 75, which is a deduction. With wordCount 0 the result is NaN, NaN < 100 is
+            // false, and nothing is deducted.
+            double relevance = (100.0 / kwR.wordCount) * kwR.inBody;
+
+            if (relevance < 100)
+            {
+                g = g - d;
+                report += "Words in Title but not Body. ";
+            }
+
+            if (String.IsNullOrEmpty(wpc.META_Description))
+            {
+                g = g - d;
+                report += "Meta Description does not exist. ";
+            }
+            // The length and relevance checks run only when a description exists, so a missing one
+            // costs a single 10.
+            if (!String.IsNullOrEmpty(wpc.META_Description))
+            {
+                if ((wpc.META_Description.Length > 160) | (wpc.META_Description.Length < 60))
+                {
+                    g = g - d;
+                    report += "Meta Description wrong length. ";
+                }
+                kwR = new KeyWordRelevance();
+                string[] words2 = Regex.Replace(wpc.META_Description, @"\s-|[^A-Za-z0-9-]", " ").Split(' ');
+                foreach (string word in words2)
+                {
+                    if (word.Length != 1)
+                    {
+                        kwR.wordCount++;
+                        if (wpc.Body.Contains(word))
+                        {
+                            kwR.inBody++;
+                        }
+                    }
+                }
+                relevance = (100.0 / kwR.wordCount) * kwR.inBody;
+                if (relevance < 100)
+                {
+                    g = g - d;
+                    report += "Words in Meta Description but not Body. ";
+                }
+            }
+
+            int totalLinkCount = wpc.Links.Count;
+            bool result = true;
+            // A single link with empty text fails the whole check. An empty Links collection
+            // passes.
+            foreach (KeyValuePair<string,string> kvp in wpc.Links)
+            {
+                if (String.IsNullOrEmpty(kvp.Value))
+                {
+                    result = false;
+                }
+            }
+            if(!result)
+            {
+                g = g - d;
+                report += "Not all Links have Titles. ";
+            }
+
+            int totalImageCount = wpc.Images.Count;
+            bool result2 = true;
+            // Image values are alt text. An image with no alt attribute is stored with an empty
+            // value and fails this check.
+            foreach (KeyValuePair<string,string> kvp in wpc.Images)
+            {
+                if (String.IsNullOrEmpty(kvp.Value))
+                {
+                    result2 = false;
+                }
+            }
+            if(!result2)
+            {
+                g = g - d;
+                report += "Not all Images have ALT Tags. ";
+            }
+            return g;
+        }
+
+
+    }
+}

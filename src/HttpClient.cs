@@ -1,0 +1,9 @@
+namespace SEOConsultant
+{
+    /// <summary>
+    /// Declares no members and holds no state.
+    /// </summary>
+    class HttpClient
+    {
+    }
+}
