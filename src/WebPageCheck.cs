@@ -100,7 +100,14 @@ namespace SEOConsultant
             properties.Add("ContentType", hwrp.ContentType);
             properties.Add("Cookies", hwrp.Cookies.Count.ToString());
             properties.Add("IsFromCache", hwrp.IsFromCache.ToString());
-            properties.Add("IsMutuallyAuthenticated", hwrp.IsMutuallyAuthenticated.ToString());
+            try
+            {
+                properties.Add("IsMutuallyAuthenticated", hwrp.IsMutuallyAuthenticated.ToString());
+            }
+            catch (NotImplementedException)
+            {
+                // Mono does not implement IsMutuallyAuthenticated, so that entry is left out there.
+            }
             properties.Add("LastModified", hwrp.LastModified.ToString());
             properties.Add("ProtocolVersion", hwrp.ProtocolVersion.ToString());
             properties.Add("Server", hwrp.Server);
