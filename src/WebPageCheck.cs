@@ -82,10 +82,12 @@ namespace SEOConsultant
             string htmlstring = "";
             try
             {
+                System.Diagnostics.Stopwatch stopwatch = System.Diagnostics.Stopwatch.StartNew();
                 response = request.GetResponse();
                 Stream respStream = response.GetResponseStream();
                 StreamReader respReader = new StreamReader(respStream);
                 htmlstring = respReader.ReadToEnd();
+                lt = stopwatch.ElapsedMilliseconds;
                 respReader.Close();
             }
             catch
