@@ -168,8 +168,7 @@ namespace SEOConsultant
             HtmlNode meta = doc.DocumentNode.SelectSingleNode("//meta[@name='description']");
             if (meta != null)
             {
-                // This throws if the description meta tag has no content attribute.
-                meta_description = meta.Attributes["content"].Value;
+                meta_description = meta.GetAttributeValue("content", "");
             }
 
             IEnumerable<HtmlNode> imgHits = doc.DocumentNode.Descendants("img");
