@@ -27,12 +27,16 @@ namespace SEOConsultant
         {
             int g = 100;
             int d = 10;
+            // A failed load leaves Title null and a page without a body leaves Body null; both
+            // are graded as empty.
+            string title = wpc.Title ?? "";
+            string body = wpc.Body ?? "";
             if (String.IsNullOrEmpty(wpc.Title))
             {
                 g = g - d;
                 report += "Title does not exist. ";
             }
-            if ((wpc.Title.Length > 60) | (wpc.Title.Length<35))
+            if ((title.Length > 60) | (title.Length<35))
             {
                 g = g - d;
                 report += "Title wrong length. ";
@@ -40,14 +44,14 @@ namespace SEOConsultant
             KeyWordRelevance kwR = new KeyWordRelevance();
             // Spaced hyphens and all non-alphanumerics become spaces. Consecutive spaces leave
             // empty pieces, which have length 0, are counted and always match Contains.
-            string[] words = Regex.Replace(wpc.Title, @"\s-|[^A-Za-z0-9-]", " ").Split(' ');
+            string[] words = Regex.Replace(title, @"\s-|[^A-Za-z0-9-]", " ").Split(' ');
             foreach (string word in words)
             {
                 // Single-character pieces are skipped, but empty pieces are not.
                 if (word.Length != 1)
                 {
                     kwR.wordCount++;
-                    if (wpc.Body.Contains(word))
+                    if (body.Contains(word))
                     {
                         kwR.inBody++;
                     }
@@ -85,7 +89,7 @@ namespace SEOConsultant
                     if (word.Length != 1)
                     {
                         kwR.wordCount++;
-                        if (wpc.Body.Contains(word))
+                        if (body.Contains(word))
                         {
                             kwR.inBody++;
                         }

@@ -20,9 +20,14 @@ namespace SEOConsultant.Tests
         // No title, and a description tag without content.
         [InlineData(@"<html><head><meta name=""description""></head><body><p>Some text</p></body></html>",
             70, "Title does not exist. Title wrong length. Meta Description does not exist. ")]
+        // No body element.
+        [InlineData("<html><head><title>Bare</title></head></html>",
+            70, "Title wrong length. Words in Title but not Body. Meta Description does not exist. ")]
+        // Not loaded, as after a failed load: Title and Body are null.
+        [InlineData(null, 70, "Title does not exist. Title wrong length. Meta Description does not exist. ")]
         public void GradePageDeductsTenForEachFailedCheck(string html, int expectedGrade, string expectedReport)
         {
-            WebPageCheck wpc = PageServer.Load(html);
+            WebPageCheck wpc = html == null ? new WebPageCheck() : PageServer.Load(html);
             Grade grade = new Grade();
 
             Assert.Equal(expectedGrade, grade.GradePage(wpc));
