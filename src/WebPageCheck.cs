@@ -66,8 +66,11 @@ namespace SEOConsultant
         public void LoadPage()
         {
             // The keyword dictionaries are not cleared here because they are reassigned later.
-            // Title, body and description are also not reset, so an early return leaves values
-            // from the previous load.
+            // Title, body and description are reset, so an early return leaves Title null and a
+            // page without a body or description keeps none from the previous load.
+            title = null;
+            body = null;
+            meta_description = null;
             Headers.Clear();
             Properties.Clear();
             Images.Clear();
@@ -266,8 +269,8 @@ namespace SEOConsultant
             s = s.Replace("&nbsp;", " ");
             s = s.Replace("'", "");
             s = Regex.Replace(s, @"[^a-zA-Z0-9@.\s]", " ");
-            // This single pass only halves runs of spaces, so longer gaps can remain.
-            s = s.Replace("  ", " ");
+            // Each run of spaces and line breaks becomes one space, so words either side pair up.
+            s = Regex.Replace(s, @"\s+", " ");
             body = s;
             string w = @"[\w]+";
             // For WordCount 3 the pattern is "[\w]+ [\w]+ [\w]+". Matches do not overlap, so "a b
@@ -291,7 +294,7 @@ namespace SEOConsultant
                     }
                     else
                     {
-                        thisFullwordList.Add(obj.ToString().Trim(), Regex.Matches(s, obj.ToString()).Count);
+                        thisFullwordList.Add(obj.ToString().Trim(), Regex.Matches(s, @"\b" + obj.ToString() + @"\b").Count);
                     }
                 }
 

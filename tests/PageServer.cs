@@ -17,7 +17,8 @@ namespace SEOConsultant.Tests
 <style>.stylekeyword { color: red }</style><script>var scriptkeyword = 1;</script></head>
 <body><!-- commentkeyword --><h1>Main heading</h1><h2>First sub</h2><h2>Second sub</h2>
 <p>Blue widgets are the best widgets about town.</p>
-<ul><li>one</li></ul><ul><li>two</li></ul><ol><li>three</li></ol>
+<ul><li>one
+widget</li></ul><ul><li>two</li></ul><ol><li>three</li></ol>
 <a href=""/a"">First link</a><a href=""/a"">Again</a><a>No href</a>
 <img src=""w.png"" alt=""A widget""><img src=""x.png"">
 </body></html>";

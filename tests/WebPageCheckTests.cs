@@ -25,6 +25,8 @@ namespace SEOConsultant.Tests
             Assert.Equal("", wpc.Images["x.png"]);
 
             Assert.Equal(2, wpc.SingleKeywords["widgets"]);
+            Assert.Equal(1, wpc.SingleKeywords["widget"]);
+            Assert.Equal(1, wpc.DoubleKeywords["one widget"]);
             Assert.Equal(wpc.SingleKeywords.Count, wpc.TotalSingleWordCount);
             Assert.DoesNotContain("about", wpc.SingleKeywords.Keys);
             Assert.DoesNotContain("scriptkeyword", wpc.SingleKeywords.Keys);
@@ -32,6 +34,21 @@ namespace SEOConsultant.Tests
             Assert.DoesNotContain("commentkeyword", wpc.SingleKeywords.Keys);
             Assert.NotEmpty(wpc.DoubleKeywords);
             Assert.NotEmpty(wpc.TripleKeywords);
+        }
+
+        [Fact]
+        public void LoadPageKeepsNoDescriptionOrBodyFromThePreviousPage()
+        {
+            WebPageCheck wpc = PageServer.Load(PageServer.WidgetPage);
+            using (PageServer server = new PageServer("<html><head><title>Bare</title></head></html>"))
+            {
+                wpc.CurrentUri = server.Address;
+                wpc.LoadPage();
+            }
+
+            Assert.Equal("Bare", wpc.Title);
+            Assert.Null(wpc.META_Description);
+            Assert.Null(wpc.Body);
         }
     }
 }
