@@ -20,25 +20,25 @@ namespace SEOConsultant
         private string report = "";
         public string Report { get { return report; } }
         /// <summary>
-        /// Each failed check subtracts d (10) from 100. A missing title also fails the length
-        /// check, so it costs 20.
+        /// Each failed check subtracts deduction (10) from 100. A missing title also fails the
+        /// length check, so it costs 20.
         /// </summary>
         public int GradePage(WebPageCheck wpc)
         {
-            int g = 100;
-            int d = 10;
+            int score = 100;
+            int deduction = 10;
             // A failed load leaves Title null and a page without a body leaves Body null; both
             // are graded as empty.
             string title = wpc.Title ?? "";
             string body = wpc.Body ?? "";
             if (String.IsNullOrEmpty(wpc.Title))
             {
-                g = g - d;
+                score = score - deduction;
                 report += "Title does not exist. ";
             }
             if ((title.Length > 60) | (title.Length<35))
             {
-                g = g - d;
+                score = score - deduction;
                 report += "Title wrong length. ";
             }
             KeyWordRelevance kwR = new KeyWordRelevance();
@@ -64,13 +64,13 @@ namespace SEOConsultant
 
             if (relevance < 100)
             {
-                g = g - d;
+                score = score - deduction;
                 report += "Words in Title but not Body. ";
             }
 
             if (String.IsNullOrEmpty(wpc.META_Description))
             {
-                g = g - d;
+                score = score - deduction;
                 report += "Meta Description does not exist. ";
             }
             // The length and relevance checks run only when a description exists, so a missing one
@@ -79,12 +79,12 @@ namespace SEOConsultant
             {
                 if ((wpc.META_Description.Length > 160) | (wpc.META_Description.Length < 60))
                 {
-                    g = g - d;
+                    score = score - deduction;
                     report += "Meta Description wrong length. ";
                 }
                 kwR = new KeyWordRelevance();
-                string[] words2 = Regex.Replace(wpc.META_Description, @"\s-|[^A-Za-z0-9-]", " ").Split(' ');
-                foreach (string word in words2)
+                string[] descriptionWords = Regex.Replace(wpc.META_Description, @"\s-|[^A-Za-z0-9-]", " ").Split(' ');
+                foreach (string word in descriptionWords)
                 {
                     if (word.Length != 1)
                     {
@@ -98,45 +98,43 @@ namespace SEOConsultant
                 relevance = (100.0 / kwR.wordCount) * kwR.inBody;
                 if (relevance < 100)
                 {
-                    g = g - d;
+                    score = score - deduction;
                     report += "Words in Meta Description but not Body. ";
                 }
             }
 
-            int totalLinkCount = wpc.Links.Count;
-            bool result = true;
+            bool allLinksHaveText = true;
             // A single link with empty text fails the whole check. An empty Links collection
             // passes.
             foreach (KeyValuePair<string,string> kvp in wpc.Links)
             {
                 if (String.IsNullOrEmpty(kvp.Value))
                 {
-                    result = false;
+                    allLinksHaveText = false;
                 }
             }
-            if(!result)
+            if(!allLinksHaveText)
             {
-                g = g - d;
+                score = score - deduction;
                 report += "Not all Links have Titles. ";
             }
 
-            int totalImageCount = wpc.Images.Count;
-            bool result2 = true;
+            bool allImagesHaveAlt = true;
             // Image values are alt text. An image with no alt attribute is stored with an empty
             // value and fails this check.
             foreach (KeyValuePair<string,string> kvp in wpc.Images)
             {
                 if (String.IsNullOrEmpty(kvp.Value))
                 {
-                    result2 = false;
+                    allImagesHaveAlt = false;
                 }
             }
-            if(!result2)
+            if(!allImagesHaveAlt)
             {
-                g = g - d;
+                score = score - deduction;
                 report += "Not all Images have ALT Tags. ";
             }
-            return g;
+            return score;
         }
 
 
