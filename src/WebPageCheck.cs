@@ -50,10 +50,10 @@ namespace SEOConsultant
         public string Title { get { return title; } }
         private string body;
         public string Body {get{return body;}}
-        private long lt;
+        private long loadTime;
         private string meta_description;
         public string META_Description { get { return meta_description; } }
-        public long LoadTime {get {return lt;}}
+        public long LoadTime {get {return loadTime;}}
         private int totalsinglewordcount;
         public int TotalSingleWordCount { get { return totalsinglewordcount; } }
         private int totaldoublewordcount;
@@ -90,7 +90,7 @@ namespace SEOConsultant
                 Stream respStream = response.GetResponseStream();
                 StreamReader respReader = new StreamReader(respStream);
                 htmlstring = respReader.ReadToEnd();
-                lt = stopwatch.ElapsedMilliseconds;
+                loadTime = stopwatch.ElapsedMilliseconds;
                 respReader.Close();
             }
             catch
@@ -223,20 +223,20 @@ namespace SEOConsultant
 
             // One counter spans both loops, so ordered-list keys continue after the unordered
             // ones. For example, with two ul elements the first ol gets key "2".
-            int j2 = 0;
+            int listIndex = 0;
 
             IEnumerable<HtmlNode> ulhits = doc.DocumentNode.Descendants("ul");
             for (int i = 0; i < ulhits.Count(); i++)
             {
-                lists.Add(j2.ToString(), ulhits.ElementAt(i).InnerText);
-                j2++;
+                lists.Add(listIndex.ToString(), ulhits.ElementAt(i).InnerText);
+                listIndex++;
             }
 
             IEnumerable<HtmlNode> olhits = doc.DocumentNode.Descendants("ol");
             for (int i = 0; i < olhits.Count(); i++)
             {
-                lists.Add(j2.ToString(), olhits.ElementAt(i).InnerText);
-                j2++;
+                lists.Add(listIndex.ToString(), olhits.ElementAt(i).InnerText);
+                listIndex++;
             }
 
             IEnumerable<HtmlNode> aHits = doc.DocumentNode.Descendants("a");
